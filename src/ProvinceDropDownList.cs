@@ -11,6 +11,7 @@ namespace IxraVio.Controls {
         private System.ComponentModel.IContainer Common = null;
 
         public ProvinceDropDownList() {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -54,9 +55,6 @@ namespace IxraVio.Controls {
             base.Dispose( disposing );
         }
 
-        /// <summary>
-        /// The constructor never calls this, so Common stays null and Dispose skips it.
-        /// </summary>
         private void InitializeComponent() {
             this.Common = new System.ComponentModel.Container();
         }
