@@ -8,7 +8,7 @@ namespace IxraVio.Controls {
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
-        private System.ComponentModel.IContainer Common = null;
+        private System.ComponentModel.IContainer components = null;
 
         public ProvinceDropDownList() {
             InitializeComponent();
@@ -49,14 +49,14 @@ namespace IxraVio.Controls {
         /// 清理所有正在使用的资源。
         /// </summary>
         protected override void Dispose( bool disposing ) {
-            if( disposing && Common != null ) {
-                Common.Dispose();
+            if( disposing && components != null ) {
+                components.Dispose();
             }
             base.Dispose( disposing );
         }
 
         private void InitializeComponent() {
-            this.Common = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
         }
     }
 }
